@@ -32,17 +32,13 @@ public class blob : MonoBehaviour {
 			
 			transform.position = contact.point;
 			transform.rotation = rotation;
-			Vector3 scaleX = transform.localScale;
+			Vector3 scale = transform.localScale;
 			// Spreads with impact speed, e.g. 10 units/s doubles x and z while y shrinks to a
 			// fifth.
-			scaleX.x = transform.localScale.x * (collision.relativeVelocity.magnitude / 5.0f);
-			transform.localScale = scaleX;
-			Vector3 scaleY = transform.localScale;
-			scaleY.y = transform.localScale.y * .2f;
-			transform.localScale = scaleY;
-			Vector3 scaleZ = transform.localScale;
-			scaleZ.z = transform.localScale.z * (collision.relativeVelocity.magnitude / 5.0f);
-			transform.localScale = scaleZ;
+			scale.x = transform.localScale.x * (collision.relativeVelocity.magnitude / 5.0f);
+			scale.y = transform.localScale.y * .2f;
+			scale.z = transform.localScale.z * (collision.relativeVelocity.magnitude / 5.0f);
+			transform.localScale = scale;
 			
 			timeSet = Time.fixedTime + countdown;
 			explosionActivated = true;
