@@ -35,9 +35,9 @@ public class blob : MonoBehaviour {
 			Vector3 scale = transform.localScale;
 			// Spreads with impact speed, e.g. 10 units/s doubles x and z while y shrinks to a
 			// fifth.
-			scale.x = transform.localScale.x * (collision.relativeVelocity.magnitude / 5.0f);
-			scale.y = transform.localScale.y * .2f;
-			scale.z = transform.localScale.z * (collision.relativeVelocity.magnitude / 5.0f);
+			scale.x *= collision.relativeVelocity.magnitude / 5.0f;
+			scale.y *= .2f;
+			scale.z *= collision.relativeVelocity.magnitude / 5.0f;
 			transform.localScale = scale;
 			
 			timeSet = Time.fixedTime + countdown;
